@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using TracXcroll.Properties;
 
 namespace TracXcroll
@@ -155,6 +157,8 @@ namespace TracXcroll
 
         private EepromControl eeprom_control;
 
+        private SystemSettingInfo system_setting_info = new SystemSettingInfo();
+
         private STR_BASE_INFO base_info;
         private STR_BASE_PRO_LED_INFOS base_pro_led_infos;
         private STR_BASE_FUNC_LED_INFOS base_func_led_infos;
@@ -172,6 +176,8 @@ namespace TracXcroll
 
         private void Form1_Load(object sender, EventArgs e)
         {
+            Read_System_Setting();
+
             eeprom_control = new EepromControl();
 
             Init_Eeprom_Datas();
@@ -193,6 +199,62 @@ namespace TracXcroll
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
         {
             eeprom_control.StopTimer();
+
+            Write_System_Setting();
+        }
+
+        /// <summary>
+        /// The settings file lies in the program's folder.
+        /// </summary>
+        private static string my_System_Setting_File_Path()
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constants.SYSTEM_SETTING_FILE_NAME);
+        }
+
+        /// <summary>
+        /// Copies the settings file into system_setting_info; a missing or unreadable file leaves
+        /// the defaults.
+        /// </summary>
+        private bool Read_System_Setting()
+        {
+            bool ret = false;
+
+            try
+            {
+                using (StreamReader reader = new StreamReader(my_System_Setting_File_Path()))
+                {
+                    SystemSettingInfo read_setting_info = (SystemSettingInfo)new XmlSerializer(typeof(SystemSettingInfo)).Deserialize(reader);
+
+                    read_setting_info.copy(system_setting_info);
+
+                    ret = true;
+                }
+            }
+            catch
+            {
+            }
+
+            return ret;
+        }
+
+        private bool Write_System_Setting()
+        {
+            bool ret = false;
+
+            try
+            {
+                using (StreamWriter writer = new StreamWriter(my_System_Setting_File_Path()))
+                {
+                    new XmlSerializer(typeof(SystemSettingInfo)).Serialize(writer, system_setting_info);
+
+                    ret = true;
+                }
+            }
+            catch
+            {
+            }
+
+            return ret;
         }
 
         /// <summary>

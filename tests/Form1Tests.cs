@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using TracXcroll.Properties;
 using Xunit;
 
@@ -81,6 +82,63 @@ namespace TracXcroll.Tests
                 Assert.Contains(Resources.LED_COLOR_SETTING_R + ": 100 ", led_node.Text);
                 Assert.Equal(Color.FromArgb(255, 255, 127, 0).ToArgb(), led_node.BackColor.ToArgb());
             });
+        }
+
+        private static readonly string setting_file_path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Constants.SYSTEM_SETTING_FILE_NAME);
+
+        private static SystemSettingInfo Read_Setting_File()
+        {
+            using (StreamReader reader = new StreamReader(setting_file_path))
+            {
+                return (SystemSettingInfo)new XmlSerializer(typeof(SystemSettingInfo)).Deserialize(reader);
+            }
+        }
+
+        [Fact]
+        public void Settings_file_is_read_at_load_and_written_back_at_close()
+        {
+            // The file holds no NotificationEnabled element: one written back at close does.
+            File.WriteAllText(setting_file_path,
+                "<SystemSettingInfo><KeyboardType>0</KeyboardType><AdvanceMode>true</AdvanceMode>" +
+                "<ActiveApplicationProcessType>AAAA</ActiveApplicationProcessType>" +
+                "<ActiveApplicationProcessName /><ActiveApplicationProcessName>editor</ActiveApplicationProcessName><ActiveApplicationProcessName />" +
+                "<ActiveApplicationProcessFileName /><ActiveApplicationProcessFileName /><ActiveApplicationProcessFileName />" +
+                "<ActiveApplicationProcessFilePath /><ActiveApplicationProcessFilePath /><ActiveApplicationProcessFilePath />" +
+                "</SystemSettingInfo>");
+            try
+            {
+                Show_Form(null, (form, nodes, status) => { });
+
+                Assert.Contains("<NotificationEnabled>", File.ReadAllText(setting_file_path));
+                SystemSettingInfo written = Read_Setting_File();
+                Assert.True(written.Advance_Mode);
+                Assert.Equal(new[] { "", "editor", "" }, written.Active_Application_Process_Name);
+            }
+            finally
+            {
+                File.Delete(setting_file_path);
+            }
+        }
+
+        [Fact]
+        public void Settings_file_written_at_close_holds_the_defaults_when_there_was_none()
+        {
+            File.Delete(setting_file_path);
+            try
+            {
+                Show_Form(null, (form, nodes, status) => { });
+
+                SystemSettingInfo written = Read_Setting_File();
+                SystemSettingInfo defaults = new SystemSettingInfo();
+                Assert.Equal(defaults.Keyboard_Type, written.Keyboard_Type);
+                Assert.False(written.Advance_Mode);
+                Assert.Equal(defaults.Active_Application_Process_Type, written.Active_Application_Process_Type);
+                Assert.Equal(defaults.Active_Application_Process_Name, written.Active_Application_Process_Name);
+            }
+            finally
+            {
+                File.Delete(setting_file_path);
+            }
         }
 
         [Fact]
