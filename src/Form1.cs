@@ -159,13 +159,13 @@ namespace TracXcroll
 
         private SystemSettingInfo system_setting_info = new SystemSettingInfo();
 
-        private STR_BASE_INFO base_info;
-        private STR_BASE_PRO_LED_INFOS base_pro_led_infos;
-        private STR_BASE_FUNC_LED_INFOS base_func_led_infos;
-        private STR_SW_DATAS sw_datas;
-        private STR_BALL_DATAS ball_datas;
-        private STR_NAME_HEADER_DATAS name_header_datas;
-        private STR_NAME_DATAS name_datas;
+        internal STR_BASE_INFO base_info;
+        internal STR_BASE_PRO_LED_INFOS base_pro_led_infos;
+        internal STR_BASE_FUNC_LED_INFOS base_func_led_infos;
+        internal STR_SW_DATAS sw_datas;
+        internal STR_BALL_DATAS ball_datas;
+        internal STR_NAME_HEADER_DATAS name_header_datas;
+        internal STR_NAME_DATAS name_datas;
 
         public Form1()
         {
@@ -260,7 +260,7 @@ namespace TracXcroll
         /// <summary>
         /// Allocates the arrays of the structures that the readers fill in place.
         /// </summary>
-        private void Init_Eeprom_Datas()
+        internal void Init_Eeprom_Datas()
         {
             base_info = new STR_BASE_INFO();
             base_pro_led_infos.profile_led_info = new STR_LED_INFO[E2P_PROFILE_NUM];
