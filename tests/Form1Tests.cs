@@ -55,16 +55,6 @@ namespace TracXcroll.Tests
         }
 
         [Fact]
-        public void Main_window_is_titled_with_the_application_name()
-        {
-            Show_Form(null, (form, nodes, status) =>
-            {
-                Assert.False(string.IsNullOrEmpty(Resources.APPLICATION_NAME));
-                Assert.Equal(Resources.APPLICATION_NAME, form.Text);
-            });
-        }
-
-        [Fact]
         public void Main_window_shows_the_settings_read_from_the_device()
         {
             byte[] image = new byte[EepromControl.E2P_TOTAL_SIZE];
@@ -142,10 +132,12 @@ namespace TracXcroll.Tests
         }
 
         [Fact]
-        public void Main_window_without_a_device_shows_device_not_found()
+        public void Main_window_is_titled_and_without_a_device_shows_device_not_found()
         {
             Show_Form(null, (form, nodes, status) =>
             {
+                Assert.False(string.IsNullOrEmpty(Resources.APPLICATION_NAME));
+                Assert.Equal(Resources.APPLICATION_NAME, form.Text);
                 Assert.Equal(Resources.DEVICE_NOT_FOUND, status);
                 Assert.Empty(nodes);
             });
