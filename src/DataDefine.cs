@@ -19,20 +19,28 @@ namespace TracXcroll
 		/// <summary>制御種別</summary>
 		[System.Xml.Serialization.XmlElement("CTRL_DATA")]
 		public byte[] ctrl_data;       // 制御種別
-		[System.Xml.Serialization.XmlElement("DIR_DATA")]
+		[System.Xml.Serialization.XmlIgnore]
 		public byte[,] dir_data;     // 各方向の設定
+		[System.Xml.Serialization.XmlElement("DIR_DATA")]
+		public byte[][] dir_data_rows { get { return my_Table_To_Rows(dir_data); } set { dir_data = my_Rows_To_Table(value); } }
 		[System.Xml.Serialization.XmlElement("SET_DEVICE_TYPE")]
 		public byte[] set_device_type;      // ボールデバイス種別
 		[System.Xml.Serialization.XmlElement("SENSITIVITY")]
 		public byte[] sensitivity;      // 感度設定
 		[System.Xml.Serialization.XmlElement("SET_TYPE")]
 		public byte[] set_type;         // ボールの正逆切り替え
-		[System.Xml.Serialization.XmlElement("MOUSE_DATA")]
+		[System.Xml.Serialization.XmlIgnore]
 		public byte[,] mouse_data;     // マウス設定データ
-		[System.Xml.Serialization.XmlElement("KEYBOARD_DATA")]
+		[System.Xml.Serialization.XmlElement("MOUSE_DATA")]
+		public byte[][] mouse_data_rows { get { return my_Table_To_Rows(mouse_data); } set { mouse_data = my_Rows_To_Table(value); } }
+		[System.Xml.Serialization.XmlIgnore]
 		public byte[,] keyboard_data;  // キーボードデータ
-		[System.Xml.Serialization.XmlElement("MULTIMEDIA_DATA")]
+		[System.Xml.Serialization.XmlElement("KEYBOARD_DATA")]
+		public byte[][] keyboard_data_rows { get { return my_Table_To_Rows(keyboard_data); } set { keyboard_data = my_Rows_To_Table(value); } }
+		[System.Xml.Serialization.XmlIgnore]
 		public byte[,] multimedia_data; // マルチメディアデータ
+		[System.Xml.Serialization.XmlElement("MULTIMEDIA_DATA")]
+		public byte[][] multimedia_data_rows { get { return my_Table_To_Rows(multimedia_data); } set { multimedia_data = my_Rows_To_Table(value); } }
 		//-----------------------------------------------------------------
 		#endregion
 		//-----------------------------------------------------------------
@@ -89,6 +97,34 @@ namespace TracXcroll
 			catch
 			{
 			}
+		}
+		//-----------------------------------------------------------------
+		// XmlSerializer takes no two-dimensional array: each row of one is kept as one element.
+		private static byte[][] my_Table_To_Rows(byte[,] p_table)
+		{
+			byte[][] rows = new byte[p_table.GetLength(0)][];
+			for (int i = 0; i < rows.Length; ++i)
+			{
+				rows[i] = new byte[p_table.GetLength(1)];
+				for (int j = 0; j < rows[i].Length; ++j)
+				{
+					rows[i][j] = p_table[i, j];
+				}
+			}
+			return rows;
+		}
+		//-----------------------------------------------------------------
+		private static byte[,] my_Rows_To_Table(byte[][] p_rows)
+		{
+			byte[,] table = new byte[p_rows.Length, (p_rows.Length == 0) ? 0 : p_rows[0].Length];
+			for (int i = 0; i < table.GetLength(0); ++i)
+			{
+				for (int j = 0; j < table.GetLength(1); ++j)
+				{
+					table[i, j] = p_rows[i][j];
+				}
+			}
+			return table;
 		}
 		//-----------------------------------------------------------------
 		public int Init()

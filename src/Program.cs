@@ -18,6 +18,10 @@ namespace TracXcroll
         static extern bool IsIconic(IntPtr hWnd);
         [DllImport("user32.dll")]
         static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
+        [DllImport("user32.dll")]
+        static extern IntPtr FindWindowEx(IntPtr hWndParent, IntPtr hWndChildAfter, string lpszClass, string lpszWindow);
+        [DllImport("user32.dll")]
+        static extern uint GetWindowThreadProcessId(IntPtr hWnd, out uint lpdwProcessId);
 
         const Int32 SW_RESTORE = 9;
         const Int32 SW_SHOWNORMAL = 1;
@@ -48,10 +52,15 @@ namespace TracXcroll
                     //
                     if (prevProc.MainWindowHandle == IntPtr.Zero)
                     {
-                        // With no main window handle the running copy's form is searched for by
-                        // its window class name; this finds only a window whose class matches the
-                        // constant exactly, and a zero result leaves nothing to wake.
-                        IntPtr hWnd = FindWindow(MY_APPLECATION_FORM_CLASS, null);
+                        // With no main window handle the running copy's form is searched for
+                        // among the top-level windows with its title, hidden ones included, as the
+                        // one that the running copy owns; none leaves nothing to wake.
+                        IntPtr hWnd = FindWindowEx(IntPtr.Zero, IntPtr.Zero, null, Properties.Resources.APPLICATION_NAME);
+                        uint process_id;
+                        while ((hWnd != IntPtr.Zero) && ((GetWindowThreadProcessId(hWnd, out process_id) == 0) || (process_id != prevProc.Id)))
+                        {
+                            hWnd = FindWindowEx(IntPtr.Zero, hWnd, null, Properties.Resources.APPLICATION_NAME);
+                        }
                         if (hWnd != IntPtr.Zero)
                         {
                             WakeupWindow(hWnd);
@@ -85,10 +94,18 @@ namespace TracXcroll
                 // Matching the executable path case-insensitively, besides the name, skips other
                 // programs whose process name happens to be equal; the own Id is excluded so the
                 // current copy is never returned.
-                if ((proc.Id != curProcess.Id) &&
-                    (String.Compare(proc.MainModule.FileName,
-                     curProcess.MainModule.FileName, true) == 0))
-                    return proc;
+                // A process whose module this copy may not read (elevated, or of another
+                // bitness) is skipped rather than ending this copy with an exception.
+                try
+                {
+                    if ((proc.Id != curProcess.Id) &&
+                        (String.Compare(proc.MainModule.FileName,
+                         curProcess.MainModule.FileName, true) == 0))
+                        return proc;
+                }
+                catch
+                {
+                }
             }
             // Null means no other copy of this executable was found, so Main just returns.
             return null;

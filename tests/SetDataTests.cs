@@ -91,6 +91,11 @@ namespace TracXcroll.Tests
             byte[] dir = new byte[10];
             ball_copy.dir_data_get(3, ref dir);
             Assert.Equal(5, dir[9]);
+            StringWriter xml = new StringWriter();
+            new XmlSerializer(typeof(SetData_BALL)).Serialize(xml, ball);
+            SetData_BALL read = (SetData_BALL)new XmlSerializer(typeof(SetData_BALL)).Deserialize(new StringReader(xml.ToString()));
+            Assert.False(read.DataChangeCheck(ball));
+            Assert.Equal(5, read.dir_data[3, 9]);
             ball_copy.data_clear();
             Assert.False(ball_copy.DataChangeCheck(new SetData_BALL()));
 
