@@ -55,7 +55,7 @@ namespace TracXcroll
                         // With no main window handle the running copy's form is searched for
                         // among the top-level windows with its title, hidden ones included, as the
                         // one that the running copy owns; none leaves nothing to wake.
-                        IntPtr hWnd = FindWindowEx(IntPtr.Zero, IntPtr.Zero, null, Properties.Resources.APPLICATION_NAME);
+                        IntPtr hWnd = FindWindow(null, Properties.Resources.APPLICATION_NAME);
                         uint process_id;
                         while ((hWnd != IntPtr.Zero) && ((GetWindowThreadProcessId(hWnd, out process_id) == 0) || (process_id != prevProc.Id)))
                         {
