@@ -77,7 +77,7 @@ namespace TracXcroll.Tests
         }
 
         [Fact]
-        public void Ball_records_are_kept_copied_compared_and_cleared()
+        public void Ball_records_are_kept_copied_compared_saved_as_xml_and_cleared()
         {
             SetData_BALL ball = new SetData_BALL();
             byte[] ctrl = new byte[16];
