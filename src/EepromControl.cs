@@ -588,11 +588,10 @@ namespace TracXcroll
 					mp = (byte)p_al[0+E2P_OFSET_BASE_LED_OFF_TIME];
 
 					// Values above 180 fall back to 60 and zero becomes 1, so the kept range is 1
-					// to 180; the limits are borrowed from the SW19 and SW7 offset constants, so
-					// changing those offsets also changes this range.
-					if ( mp > E2P_OFSET_SW_INFO_SW19_DATA_TOP )
+					// to 180.
+					if ( mp > Constants.LED_LIGHT_OFF_MODE_TIME_MAX )
 					{
-						mp = E2P_OFSET_SW_INFO_SW7_DATA_TOP;
+						mp = Constants.LED_LIGHT_OFF_MODE_TIME_DEFAULT;
 					}
 					else if ( mp == 0 )
 					{
@@ -813,9 +812,8 @@ namespace TracXcroll
 							if ( (p_sw_datas.sw_datas[i].sw_info[j].sw_data[1] < 10) || (p_sw_datas.sw_datas[i].sw_info[j].sw_data[1] > 200) )
 							{
 								// Both bounds are inclusive, so only 10 to 200 survives; anything
-								// else becomes 100, a value taken from the SW11 offset constant
-								// rather than a named default.
-								p_sw_datas.sw_datas[i].sw_info[j].sw_data[1] = E2P_OFSET_SW_INFO_SW11_DATA_TOP;
+								// else becomes the default sensitivity of 100.
+								p_sw_datas.sw_datas[i].sw_info[j].sw_data[1] = Constants.SENSITIVITY_DEFAULT;
 							}
 
 							// Each type has its own upper bound on byte 2; when byte 2 is out of
@@ -1005,8 +1003,8 @@ namespace TracXcroll
 							if ( (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[1] < 10) || (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[1] > 200) )
 							{
 								// The same 10 to 200 window and fallback of 100 as the switch
-								// one-push time, again taken from the SW11 offset constant.
-								p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[1] = E2P_OFSET_SW_INFO_SW11_DATA_TOP;
+								// one-push time.
+								p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[1] = Constants.SENSITIVITY_DEFAULT;
 							}
 
 							//指定図形時ｽｸﾛｰﾙ lockﾎﾞﾀﾝ 1:ON
@@ -1030,13 +1028,13 @@ namespace TracXcroll
 
 								case (1):
 									//指定図形の途中から開始０～１００
-									if ( (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[5] < 0) || (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[5] > E2P_OFSET_SW_INFO_SW11_DATA_TOP) )
+									if ( (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[5] < 0) || (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[5] > Constants.BALL_SC_KEY_INPUT_MAX) )
 									{
 										p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[5] = 0;
 									}
 
 									//指定図形の途中から停止０～１００
-									if ( (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[6] < 0) || (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[6] > E2P_OFSET_SW_INFO_SW11_DATA_TOP) )
+									if ( (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[6] < 0) || (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[6] > Constants.BALL_SC_KEY_INPUT_MAX) )
 									{
 										p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[6] = 1;
 									}
@@ -1107,7 +1105,7 @@ namespace TracXcroll
 								//ワンプッシュ時間が範囲外の場合にﾃﾞﾌｫﾙﾄに格納
 								if ( (p_ball_datas.ball_datas[i].ball_info[j].dir_data[dir_index].data[1] < 10) || (p_ball_datas.ball_datas[i].ball_info[j].dir_data[dir_index].data[1] > 200) )
 								{
-									p_ball_datas.ball_datas[i].ball_info[j].dir_data[dir_index].data[1] = E2P_OFSET_SW_INFO_SW11_DATA_TOP;
+									p_ball_datas.ball_datas[i].ball_info[j].dir_data[dir_index].data[1] = Constants.SENSITIVITY_DEFAULT;
 								}
 
 								// The case checks run after the time check, so they clear only
