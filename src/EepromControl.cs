@@ -942,7 +942,7 @@ namespace TracXcroll
 							{
 								if ( p_ball_datas.ball_order_datas[i].order[j] < 4 )
 								{
-									ball_id_cnt[(int)p_ball_datas.ball_order_datas[i].order[j]]++;
+									ball_id_cnt[p_ball_datas.ball_order_datas[i].order[j]]++;
 								}
 								else
 								{
@@ -1019,9 +1019,7 @@ namespace TracXcroll
 								p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[3] = 0;
 							}
 
-							byte tmp = p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[0];
-
-							switch ( tmp )
+							switch ( p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[0] )
 							{
 								case (0):
 									break;

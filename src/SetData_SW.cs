@@ -141,7 +141,7 @@ namespace TracXcroll
                 // fields are still copied, so a -1 return can leave this object partly updated.
                 if (device_data.Length == p_CopyData.device_data.Length)
                 {
-                    for (int i = 0; i < (int)device_data.GetLength(0); i++)
+                    for (int i = 0; i < device_data.GetLength(0); i++)
                     {
                         device_data[i] = p_CopyData.device_data[i];
                     }
@@ -160,7 +160,7 @@ namespace TracXcroll
 
                 if (mouse_data.Length == p_CopyData.mouse_data.Length)
                 {
-                    for (int i = 0; i < (int)mouse_data.GetLength(0); i++)
+                    for (int i = 0; i < mouse_data.GetLength(0); i++)
                     {
                         mouse_data[i] = p_CopyData.mouse_data[i];
                     }
@@ -172,7 +172,7 @@ namespace TracXcroll
 
                 if (keyboard_data.Length == p_CopyData.keyboard_data.Length)
                 {
-                    for (int i = 0; i < (int)keyboard_data.GetLength(0); i++)
+                    for (int i = 0; i < keyboard_data.GetLength(0); i++)
                     {
                         keyboard_data[i] = p_CopyData.keyboard_data[i];
                     }
@@ -184,7 +184,7 @@ namespace TracXcroll
 
                 if (multimedia_data.Length == p_CopyData.multimedia_data.Length)
                 {
-                    for (int i = 0; i < (int)multimedia_data.GetLength(0); i++)
+                    for (int i = 0; i < multimedia_data.GetLength(0); i++)
                     {
                         multimedia_data[i] = p_CopyData.multimedia_data[i];
                     }
@@ -212,7 +212,7 @@ namespace TracXcroll
 
             try
             {
-                for (int i = 0; i < (int)device_data.GetLength(0); i++)
+                for (int i = 0; i < device_data.GetLength(0); i++)
                 {
                     if (device_data[i] != p_CopyData.device_data[i])
                     {
@@ -239,7 +239,7 @@ namespace TracXcroll
                     ret = true;
                 }
 
-                for (int i = 0; i < (int)mouse_data.GetLength(0); i++)
+                for (int i = 0; i < mouse_data.GetLength(0); i++)
                 {
                     if (mouse_data[i] != p_CopyData.mouse_data[i])
                     {
@@ -249,7 +249,7 @@ namespace TracXcroll
                     }
                 }
 
-                for (int i = 0; i < (int)keyboard_data.GetLength(0); i++)
+                for (int i = 0; i < keyboard_data.GetLength(0); i++)
                 {
                     if (keyboard_data[i] != p_CopyData.keyboard_data[i])
                     {
@@ -259,7 +259,7 @@ namespace TracXcroll
                     }
                 }
 
-                for (int i = 0; i < (int)multimedia_data.GetLength(0); i++)
+                for (int i = 0; i < multimedia_data.GetLength(0); i++)
                 {
                     if (multimedia_data[i] != p_CopyData.multimedia_data[i])
                     {
@@ -284,9 +284,9 @@ namespace TracXcroll
             {
                 // Bytes are copied only when the lengths match exactly; otherwise nothing changes
                 // and the method still returns 0, so callers cannot detect a rejected buffer.
-                if (device_data.GetLength(0) == (int)p_device_data.GetLength(0))
+                if (device_data.GetLength(0) == p_device_data.GetLength(0))
                 {
-                    for (int i = 0; i < (int)device_data.GetLength(0); i++)
+                    for (int i = 0; i < device_data.GetLength(0); i++)
                     {
                         device_data[i] = p_device_data[i];
                     }
@@ -309,9 +309,9 @@ namespace TracXcroll
 
             try
             {
-                if (device_data.GetLength(0) == (int)p_device_data.GetLength(0))
+                if (device_data.GetLength(0) == p_device_data.GetLength(0))
                 {
-                    for (int i = 0; i < (int)device_data.GetLength(0); i++)
+                    for (int i = 0; i < device_data.GetLength(0); i++)
                     {
                         p_device_data[i] = device_data[i];
                     }
