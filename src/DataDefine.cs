@@ -955,7 +955,7 @@ namespace TracXcroll
 			int nRet = 0;
 			try
 			{
-				// Performs the same reset as Init and order_data_clear.
+				// Performs the same reset as Init and name_data_clear.
 				for (byte i = 0; i < this.ball_func_name.Length; i++)
 				{
 					this.ball_func_name[i] = Resources.BALL_FUNC_NAME_UNDEFINE;
@@ -967,7 +967,7 @@ namespace TracXcroll
 			return nRet;
 		}
 		//-----------------------------------------------------------------
-		public int order_data_clear()
+		public int name_data_clear()
 		{
 			int nRet = 0;
 			try
