@@ -327,7 +327,7 @@ namespace TracXcroll
         /// <summary>
         /// Per-channel upper limit for R, G and B duty values, in that order.
         /// </summary>
-        private byte[] my_LED_Duty_Max = { 100, 100, 100 };
+        private byte[] my_LED_Duty_Max = { Constants.LED_R_DUTY_MAX, Constants.LED_G_DUTY_MAX, Constants.LED_B_DUTY_MAX };
 
 
         /* Constructor */
@@ -603,7 +603,7 @@ namespace TracXcroll
 					//基本情報:2
 					mp = (byte)p_al[0+E2P_OFSET_BASE_LED_SLEEP];
 
-					if ( mp >= 2 )
+					if ( mp >= Constants.LED_SLEEP_SETTING_NUM )
 					{
 						mp = 0;
 					}
@@ -615,7 +615,7 @@ namespace TracXcroll
 
 					// The light function mode allows 0 to 2; this is read before the light type at
 					// offset 3, but no check depends on the order.
-					if ( mp >= 3 )
+					if ( mp >= Constants.LED_LIGHT_TYPE_FUNC_SETTING_NUM )
 					{
 						mp = 0;
 					}
@@ -625,7 +625,7 @@ namespace TracXcroll
 					//基本情報:3
 					mp = (byte)p_al[0+E2P_OFSET_BASE_LED_LIGHT_TYPE];
 
-					if ( mp >= 2 )
+					if ( mp >= Constants.LED_LIGHT_TYPE_NUM )
 					{
 						mp = 0;
 					}
@@ -635,7 +635,7 @@ namespace TracXcroll
 					//基本情報:5
 					mp = (byte)p_al[0+E2P_OFSET_BASE_TOP_LED_ONOFF_FLAG];
 
-					if ( mp >= 2 )
+					if ( mp >= Constants.TOP_LED_ONOFF_FLAG_SETTING_NUM )
 					{
 						mp = 0;
 					}
@@ -645,7 +645,7 @@ namespace TracXcroll
 					//基本情報:6
 					mp = (byte)p_al[0+E2P_OFSET_BASE_TOP_LED_BRIGHTNESS_LV];
 
-					if ( mp >= 3 )
+					if ( mp >= Constants.LED_BRIGHTNESS_LEVEL_SET_NUM )
 					{
 						mp = 0;
 					}
@@ -655,7 +655,7 @@ namespace TracXcroll
 					//基本情報:7
 					mp = (byte)p_al[0+E2P_OFSET_BASE_XY_SWAP];
 
-					if ( mp >= 2 )
+					if ( mp >= Constants.XY_SWAP_SETTING_NUM )
 					{
 						mp = 0;
 					}
@@ -665,7 +665,7 @@ namespace TracXcroll
 					//基本情報:8
 					mp = (byte)p_al[0+E2P_OFSET_BASE_X_REVERSE];
 
-					if ( mp >= 2 )
+					if ( mp >= Constants.XY_REVERSE_SETTING_NUM )
 					{
 						mp = 0;
 					}
@@ -675,7 +675,7 @@ namespace TracXcroll
 					//基本情報:9
 					mp = (byte)p_al[0+E2P_OFSET_BASE_Y_REVERSE];
 
-					if ( mp >= 2 )
+					if ( mp >= Constants.XY_REVERSE_SETTING_NUM )
 					{
 						mp = 0;
 					}
@@ -685,7 +685,7 @@ namespace TracXcroll
 					//基本情報:10
 					mp = (byte)p_al[0+E2P_OFSET_BASE_1ST_2ND_SWAP];
 
-					if ( mp >= 2 )
+					if ( mp >= Constants.SWAP_1ST_2ND_SETTING_NUM )
 					{
 						mp = 0;
 					}
@@ -722,7 +722,7 @@ namespace TracXcroll
 						p_base_pro_led_infos.profile_led_info[i].LED_brightness_level = (byte)p_al[((E2P_ADR_BASE_PRO_LED_INFO - E2P_ADR_BASE_INFO) + (E2P_BASE_PRO_LED_INFO_SIZE*i)+E2P_OFSET_BASE_LED_BRIGHTNESS_LV)];
 
 						// Brightness levels allow 0 to 2; larger values become 0.
-						if ( p_base_pro_led_infos.profile_led_info[i].LED_brightness_level >= 3 )
+						if ( p_base_pro_led_infos.profile_led_info[i].LED_brightness_level >= Constants.LED_BRIGHTNESS_LEVEL_SET_NUM )
 						{
 							p_base_pro_led_infos.profile_led_info[i].LED_brightness_level = 0;
 						}
@@ -755,7 +755,7 @@ namespace TracXcroll
 
 							p_base_func_led_infos.pro_led_info[fnc_p].ball_func_led_info[fnc_l].LED_brightness_level = (byte)p_al[((E2P_ADR_BASE_FUN_LED_INFO - E2P_ADR_BASE_INFO) + (E2P_BASE_INFO_AREA_SIZE*fnc_p) + (E2P_BASE_FUN_LED_INFO_SIZE*fnc_l)+E2P_OFSET_BASE_LED_BRIGHTNESS_LV)];
 
-							if ( p_base_func_led_infos.pro_led_info[fnc_p].ball_func_led_info[fnc_l].LED_brightness_level >= 3 )
+							if ( p_base_func_led_infos.pro_led_info[fnc_p].ball_func_led_info[fnc_l].LED_brightness_level >= Constants.LED_BRIGHTNESS_LEVEL_SET_NUM )
 							{
 								p_base_func_led_infos.pro_led_info[fnc_p].ball_func_led_info[fnc_l].LED_brightness_level = 0;
 							}
@@ -797,7 +797,7 @@ namespace TracXcroll
 
 							// A type of 6 or more is unknown; the record is zeroed before the time
 							// check, so byte 1 then becomes 100.
-							if ( p_sw_datas.sw_datas[i].sw_info[j].sw_data[0] >= 6 )
+							if ( p_sw_datas.sw_datas[i].sw_info[j].sw_data[0] >= Constants.SW_SET_DEVICE_TYPE_NUM )
 							{
 								//初期化(全０)
 								p_sw_datas.sw_datas[i].sw_info[j].sw_data[0] = 0;
@@ -809,7 +809,7 @@ namespace TracXcroll
 							}
 
 							//ワンプッシュ時間が範囲外の場合にﾃﾞﾌｫﾙﾄに格納
-							if ( (p_sw_datas.sw_datas[i].sw_info[j].sw_data[1] < 10) || (p_sw_datas.sw_datas[i].sw_info[j].sw_data[1] > 200) )
+							if ( (p_sw_datas.sw_datas[i].sw_info[j].sw_data[1] < Constants.SENSITIVITY_MIN) || (p_sw_datas.sw_datas[i].sw_info[j].sw_data[1] > Constants.SENSITIVITY_MAX) )
 							{
 								// Both bounds are inclusive, so only 10 to 200 survives; anything
 								// else becomes the default sensitivity of 100.
@@ -919,7 +919,7 @@ namespace TracXcroll
 						{
 							// Each profile has a 4-byte order entry at index 4*i, at the start of
 							// the ball area list.
-							p_ball_datas.ball_order_datas[i].order[j] = (byte)p_al[(4*i)+j];
+							p_ball_datas.ball_order_datas[i].order[j] = (byte)p_al[(E2P_BALL_INFO_AREA_ORDER_SIZE*i)+j];
 						}
 
 						//順位データチェック
@@ -988,7 +988,7 @@ namespace TracXcroll
 							// A control type of 4 or more wipes all 16 control bytes, and the
 							// later checks then run on those zeros; for example byte 1 then
 							// becomes 100.
-							if ( p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[0] >= 4 )
+							if ( p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[0] >= Constants.BALL_CTRL_DATA_SET_FUNC_TYPE_NUM )
 							{
 								//初期化(全０)
 								p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[0] = 0;
@@ -1000,7 +1000,7 @@ namespace TracXcroll
 							}
 
 							//長押し時間が範囲外の場合にﾃﾞﾌｫﾙﾄに格納
-							if ( (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[1] < 10) || (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[1] > 200) )
+							if ( (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[1] < Constants.SENSITIVITY_MIN) || (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[1] > Constants.SENSITIVITY_MAX) )
 							{
 								// The same 10 to 200 window and fallback of 100 as the switch
 								// one-push time.
@@ -1089,7 +1089,7 @@ namespace TracXcroll
 
 								// A direction type of 5 or more zeroes the whole record, and byte
 								// 1 is then set back to 100 by the time check that follows.
-								if ( p_ball_datas.ball_datas[i].ball_info[j].dir_data[dir_index].data[0] >= 5 )
+								if ( p_ball_datas.ball_datas[i].ball_info[j].dir_data[dir_index].data[0] >= Constants.BALL_SET_DEVICE_TYPE_NUM )
 								{
 									//初期化(全０)
 									p_ball_datas.ball_datas[i].ball_info[j].dir_data[dir_index].data[0] = 0;
@@ -1101,7 +1101,7 @@ namespace TracXcroll
 								}
 
 								//ワンプッシュ時間が範囲外の場合にﾃﾞﾌｫﾙﾄに格納
-								if ( (p_ball_datas.ball_datas[i].ball_info[j].dir_data[dir_index].data[1] < 10) || (p_ball_datas.ball_datas[i].ball_info[j].dir_data[dir_index].data[1] > 200) )
+								if ( (p_ball_datas.ball_datas[i].ball_info[j].dir_data[dir_index].data[1] < Constants.SENSITIVITY_MIN) || (p_ball_datas.ball_datas[i].ball_info[j].dir_data[dir_index].data[1] > Constants.SENSITIVITY_MAX) )
 								{
 									p_ball_datas.ball_datas[i].ball_info[j].dir_data[dir_index].data[1] = Constants.SENSITIVITY_DEFAULT;
 								}
