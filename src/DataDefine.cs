@@ -74,7 +74,7 @@ namespace TracXcroll
 				for (int i = 0; i < 4; ++i)
 				{
 					set_device_type[i] = 0x00;
-					sensitivity[i] = 100;		// 感度設定
+					sensitivity[i] = Constants.SENSITIVITY_DEFAULT;		// 感度設定
 					set_type[i] = 0x00;
 					for (int j = 0; j < 10; ++j)
 					{
@@ -140,7 +140,7 @@ namespace TracXcroll
 				for (int i = 0; i < 4; ++i)
 				{
 					set_device_type[i] = 0x00;
-					sensitivity[i] = 100;		// 感度設定
+					sensitivity[i] = Constants.SENSITIVITY_DEFAULT;		// 感度設定
 					set_type[i] = 0x00;
 					for (int j = 0; j < 10; ++j)
 					{
@@ -525,7 +525,7 @@ namespace TracXcroll
 				for (int i = 0; i < 4; ++i)
 				{
 					set_device_type[i] = 0x00;
-					sensitivity[i] = 100;		// 感度設定
+					sensitivity[i] = Constants.SENSITIVITY_DEFAULT;		// 感度設定
 					set_type[i] = 0x00;
 					for (int j = 0; j < 10; ++j)
 					{
@@ -598,7 +598,7 @@ namespace TracXcroll
 				for (int i = 0; i < 4; ++i)
 				{
 					set_device_type[i] = 0x00;
-					sensitivity[i] = 100;		// 感度設定
+					sensitivity[i] = Constants.SENSITIVITY_DEFAULT;		// 感度設定
 					set_type[i] = 0x00;
 					for (int j = 0; j < 5; ++j)
 					{

@@ -53,7 +53,7 @@ namespace TracXcroll
 
                 // Every reset path puts sensitivity back to 100 rather than 0, so 100 is the
                 // default value in all of them.
-                sensitivity = 100;
+                sensitivity = Constants.SENSITIVITY_DEFAULT;
 
                 set_type = 0;
 
@@ -95,7 +95,7 @@ namespace TracXcroll
 
                 set_device_type = 0;
 
-                sensitivity = 100;
+                sensitivity = Constants.SENSITIVITY_DEFAULT;
 
                 set_type = 0;
 
@@ -340,7 +340,7 @@ namespace TracXcroll
 
                 set_device_type = 0;
 
-                sensitivity = 100;
+                sensitivity = Constants.SENSITIVITY_DEFAULT;
 
                 set_type = 0;
 
@@ -398,7 +398,7 @@ namespace TracXcroll
             {
                 set_device_type = 0;
 
-                sensitivity = 100;
+                sensitivity = Constants.SENSITIVITY_DEFAULT;
 
                 set_type = 0;
 

@@ -57,13 +57,13 @@ namespace TracXcroll
             {
                 //---------------------------------------------------------------------------
                 //-- 文化圏によって日本語か英語を分ける
-                if (CultureInfo.CurrentCulture.ToString() == "ja-JP")
+                if (CultureInfo.CurrentCulture.ToString() == Constants.CULTURE_CODE_NAME_JP)
                 {
-                    Keyboard_Type = 1;                          // 文化圏が日本なら日本語
+                    Keyboard_Type = Constants.KEYBOARD_TYPE_JA;  // 文化圏が日本なら日本語
                 }
                 else
                 {
-                    Keyboard_Type = 0;                          // 文化圏が日本以外なら英語
+                    Keyboard_Type = Constants.KEYBOARD_TYPE_US;  // 文化圏が日本以外なら英語
                 }
                 //---------------------------------------------------------------------------
                 Advance_Mode = false;
@@ -102,13 +102,13 @@ namespace TracXcroll
             {
                 //---------------------------------------------------------------------------
                 //-- 文化圏によって日本語か英語を分ける
-                if (CultureInfo.CurrentCulture.ToString() == "ja-JP")
+                if (CultureInfo.CurrentCulture.ToString() == Constants.CULTURE_CODE_NAME_JP)
                 {
-                    Keyboard_Type = 1;                          // 文化圏が日本なら日本語
+                    Keyboard_Type = Constants.KEYBOARD_TYPE_JA;  // 文化圏が日本なら日本語
                 }
                 else
                 {
-                    Keyboard_Type = 0;                          // 文化圏が日本以外なら英語
+                    Keyboard_Type = Constants.KEYBOARD_TYPE_US;  // 文化圏が日本以外なら英語
                 }
                 //---------------------------------------------------------------------------
                 Advance_Mode = false;
