@@ -1003,7 +1003,7 @@ namespace TracXcroll
 							if ( (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[1] < Constants.SENSITIVITY_MIN) || (p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[1] > Constants.SENSITIVITY_MAX) )
 							{
 								// The same 10 to 200 window and fallback of 100 as the switch
-								// one-push time.
+								// sensitivity byte.
 								p_ball_datas.ball_datas[i].ball_info[j].ctrl_data[1] = Constants.SENSITIVITY_DEFAULT;
 							}
 
